@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Day-5 pet component with no behaviour yet.
+/// </summary>
+public class PetTalk5D : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
