@@ -1,0 +1,138 @@
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using static Play;
+
+/// <summary>Jobs 10 to 15 and the path grid: creature, camera, image effects, fader, spawned effects, dialog tree.</summary>
+public class SceneTests
+{
+	[Fact]
+	public void PathGoesAroundTheObstacleAndAroundADisabledNode()
+	{
+		PathNode a = null, b = null, c = null, d = null;
+		Engine.Load(() =>
+		{
+			PathNode Node(float x, float z)
+			{
+				var node = new GameObject("Node");
+				node.transform.position = new Vector3(x, 0, z);
+				return node.AddComponent<PathNode>();
+			}
+			a = Node(0, 0);
+			b = Node(10, 0);
+			c = Node(10, 10);
+			d = Node(0, 12);
+			var wall = new GameObject("Wall");
+			wall.transform.position = new Vector3(5, 0, 5);
+			wall.AddComponent<Collider>().radius = 2;
+		});
+		PathNode.LinkGrid();
+		Assert.Equal(new[] { a, b, c }, AStarHelper.Calculate(a, c));
+		b.enabled = false;
+		Assert.Equal(new[] { a, d, c }, AStarHelper.Calculate(a, c));
+	}
+
+	[Fact]
+	public void CreatureHuntsItsPreyThenAttacks()
+	{
+		Load();
+		Creature creature = Find("Creature").GetComponent<Creature>();
+		Assert.Equal("Idle", creature.fsm.GetStateString());
+		Do("wait 0.1");
+		Assert.Equal("Hunting", creature.fsm.GetStateString());
+		Until(() => creature.fsm.GetStateString() == "Attack_Melee", 10);
+		Assert.True(Vector3.Distance(creature.transform.position, Find("Prey").transform.position) <= 2.5f);
+	}
+
+	[Fact]
+	public void CreatureDiesOnlyBelowZeroHp()
+	{
+		Load();
+		Creature creature = Find("Creature").GetComponent<Creature>();
+		creature.TakeDamage(creature.Hp);
+		Do("wait 0.1");
+		Assert.False(creature == null);
+		creature.TakeDamage(1);
+		Do("wait 0.1");
+		Assert.True(creature == null);
+	}
+
+	[Fact]
+	public void CameraFollowsJimAndTheDogLabelStaysUpright()
+	{
+		StartDay(1);
+		Chase(Find("Dog"), 10, 60);
+		Do("wait 0.1");
+		Vector3 camera = Find("GameCam").transform.position;
+		Assert.Equal(JimAt.x, camera.x, 3);
+		Assert.Equal(JimAt.y + 30, camera.y, 3);
+		Assert.Equal(JimAt.z - 20, camera.z, 3);
+		Assert.True(Shown("Dog Label"));
+		Assert.NotEqual(1f, Find("Dog").transform.rotation.w, 3);
+		Assert.Equal(1f, Find("Dog Label").transform.rotation.w, 4);
+	}
+
+	[Fact]
+	public void GrayscaleRendersThroughItsMaterialAndAnEffectWithoutShaderTurnsOff()
+	{
+		Load();
+		Do("click OnBeginGame");
+		GameObject camera = Find("GameCam");
+		GrayscaleEffect gray = camera.GetComponent<GrayscaleEffect>();
+		gray.rampOffset = 0.25f;
+		Do("wait 0.1");
+		var material = (Material)typeof(ImageEffectBase).GetProperty("material", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gray);
+		Assert.Same(gray.textureRamp, material.GetTexture("_RampTex"));
+		Assert.Equal(0.25f, material.GetFloat("_RampOffset"));
+
+		SepiaToneEffect bare = camera.AddComponent<SepiaToneEffect>();
+		Do("wait 0.1");
+		Assert.False(bare.enabled);
+	}
+
+	[Fact]
+	public void FaderFadesInThenOutAndSwitchesOff()
+	{
+		Load();
+		CanvasGroup group = Find("Fader").GetComponent<CanvasGroup>();
+		Do("click FadeIn");
+		Assert.Equal(0f, group.alpha);
+		Do("wait 1");
+		Assert.True(group.alpha >= 1f);
+
+		Do("click FadeOut", "wait 0.3");
+		Assert.InRange(group.alpha, 0.1f, 0.9f);
+		Do("wait 1");
+		Assert.False(Find("Fader").activeSelf);
+		Assert.Equal(1f, group.alpha);
+	}
+
+	[Fact]
+	public void HitSparkAppearsAtTheMakerAndGoesAfterItsTimer()
+	{
+		Load();
+		HitSparkMaker.Instance.GotHit();
+		GameObject spark = Find("vfxHit(Clone)");
+		Assert.Equal(Find("HitSparkMaker").transform.position, spark.transform.position);
+		Do("wait 4.4");
+		Assert.False(spark == null);
+		Do("wait 0.2");
+		Assert.True(spark == null);
+	}
+
+	[Fact]
+	public void DialogTreeOpensItsPanelAndLatchesTheReply()
+	{
+		Load();
+		Do("click BeginDialog");
+		Assert.True(Shown("dialogPanel"));
+		Assert.Equal("Hello! It's Jim, right?", Words("npcText"));
+		Assert.Equal("Yeah, you're Marhsall, right? The dog?", Words("responseTextA"));
+		Assert.Equal("Garrrgh...", Words("responseTextB"));
+		Assert.Equal("It is! I am Jim.", Words("responseTextC"));
+
+		Do("click OnResponseB");
+		Assert.True(DialogGui.Instance.BtnB);
+		Assert.False(DialogGui.Instance.BtnA);
+	}
+}
