@@ -429,9 +429,9 @@ public class Jim : MonoBehaviour
 
 	public Vector3 compose(float x, float z)
 	{	
-		// Sqrt(speed*speed) is just |speed|, so diagonal steps are not normalised: full input on
-		// both axes moves speed·√2 in total, about 0.49 at walking speed.
-		return new Vector3(0, 0, 0){x = x * Mathf.Sqrt(speed * speed), z = z * Mathf.Sqrt(speed * speed)};
+		// Each axis takes speed/√2, so full input on both axes moves speed in total, as far as a
+		// step along one axis.
+		return new Vector3(0, 0, 0){x = x * Mathf.Sqrt(speed * speed / 2), z = z * Mathf.Sqrt(speed * speed / 2)};
 	}
 
 	/// <summary>

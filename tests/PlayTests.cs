@@ -7,6 +7,19 @@ using static Play;
 public class PlayTests
 {
 	[Fact]
+	public void DiagonalStepIsAsLongAsAStraightOne()
+	{
+		StartDay(1);
+		Vector3 start = JimAt;
+		Do("move 1 1 30");
+		float diagonal = Vector3.Distance(start, JimAt);
+		start = JimAt;
+		Do("move 1 0 30");
+		Assert.Equal(Vector3.Distance(start, JimAt), diagonal, 3);
+		Assert.Equal(0.5f, Jim.Instance.anim.GetFloat("Speed"));
+	}
+
+	[Fact]
 	public void DashSpeedsJimUpUntilDashTimeAndEscapePauses()
 	{
 		StartDay(1);
