@@ -36,12 +36,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Load(Action build)
 		{
-			foreach (var g in scene)
-			{
-				g.destroyed = true;
-				g.components.ForEach(c => c.destroyed = true);
-			}
-			scene.Clear();
+			foreach (var g in scene.ToArray()) Remove(g);
 			destroyQueue.Clear();
 			touching.Clear();
 			keysDown.Clear();
