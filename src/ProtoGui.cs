@@ -2031,14 +2031,16 @@ public class ProtoGui : MonoBehaviour {
 		imgHealthBulb2.gameObject.SetActive(true);
 		imgHealthBulb3.gameObject.SetActive(true);
 		Jim.Instance.iState = Jim.PlayStates.Alive;
-		// Only days one and two restore their pets and patience here (200 and 125). On other days
-		// the pets and patience are kept as they were.
+		// Only days one and two restore their pets, the pet tally (back to 0) and patience here
+		// (200 and 125). On other days the pets, tally and patience are kept as they were.
 		if( dayCounter == 1f ){
 			PetTalk1A.Instance.gameObject.SetActive(true);PetTalk1A.Instance.dialogCounter = 0f;
 			PetTalk1B.Instance.gameObject.SetActive(true);PetTalk1B.Instance.dialogCounter = 0f;
 			PetTalk1C.Instance.gameObject.SetActive(true);PetTalk1C.Instance.dialogCounter = 0f;
 			PetTalk1D.Instance.gameObject.SetActive(true);PetTalk1D.Instance.dialogCounter = 0f;
 			PetTalk1E.Instance.gameObject.SetActive(true);PetTalk1E.Instance.dialogCounter = 0f;
+			Jim.Instance.petCounter = 0;
+			txtPetCountCur.text = Jim.Instance.petCounter.ToString();
 			Jim.Instance.patienceCur = 200f;
 		}else if( dayCounter == 2f ){
 			PetTalk2A.Instance.gameObject.SetActive(true);PetTalk2A.Instance.dialogCounter = 0f;
@@ -2046,6 +2048,8 @@ public class ProtoGui : MonoBehaviour {
 			PetTalk2C.Instance.gameObject.SetActive(true);PetTalk2C.Instance.dialogCounter = 0f;
 			PetTalk2D.Instance.gameObject.SetActive(true);PetTalk2D.Instance.dialogCounter = 0f;
 			PetTalk2E.Instance.gameObject.SetActive(true);PetTalk2E.Instance.dialogCounter = 0f;
+			Jim.Instance.petCounter = 0;
+			txtPetCountCur.text = Jim.Instance.petCounter.ToString();
 			Jim.Instance.patienceCur = 125f;
 		}
 	}

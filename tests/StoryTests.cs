@@ -99,5 +99,9 @@ public class StoryTests
 		Assert.Equal(200f, Jim.Instance.patienceCur);
 		Do("move 1 0 10");
 		Assert.Equal(3.5f, JimAt.x, 3);
+
+		foreach (string pet in new[] { "PetTalk1A", "PetTalk1B", "PetTalk1C", "PetTalk1D", "PetTalk1E" }) Collect(pet);
+		WalkTo(0, 0);
+		Assert.Equal("END OF DAY ONE", Words("txtEndofDayHeader"));
 	}
 }
