@@ -42,6 +42,13 @@ public class SceneTests
 		Assert.Equal("Hunting", creature.fsm.GetStateString());
 		Until(() => creature.fsm.GetStateString() == "Attack_Melee", 10);
 		Assert.True(Vector3.Distance(creature.transform.position, Find("Prey").transform.position) <= 2.5f);
+
+		// Prey within the 2 units that the sight ray stops short by.
+		Load();
+		creature = Find("Creature").GetComponent<Creature>();
+		Find("Prey").transform.position = creature.transform.position + new Vector3(1, 0, 0);
+		Do("wait 0.1");
+		Assert.Equal("Attack_Melee", creature.fsm.GetStateString());
 	}
 
 	[Fact]

@@ -16,9 +16,10 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		/// <summary>True when a non-trigger collider that does not hold the origin lies on the segment.</summary>
+		/// <summary>True when a non-trigger collider that does not hold the origin lies on the segment; a negative length meets nothing.</summary>
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance)
 		{
+			if (maxDistance < 0f) return false;
 			Vector3 d = direction.normalized;
 			foreach (var c in Object.FindObjectsOfType<Collider>())
 			{
