@@ -30,15 +30,16 @@ public static class Program
 	}
 
 	/// <summary>
-	/// click NAME (or Type.NAME), key K, move H V N, wait S; false when the line is none of them.
+	/// click NAME (or Type.NAME) then a frame, key K, move H V N, wait S; false when the line is none of them.
 	/// </summary>
 	public static bool Run(params string[] words)
 	{
 		float[] numbers = words.Skip(1).Select(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out float n) ? n : float.NaN).ToArray();
 		switch (words[0])
 		{
-			case "click" when words.Length == 2:
-				return Click(words[1]);
+			case "click" when words.Length == 2 && Click(words[1]):
+				Frames(1);
+				return true;
 			case "key" when words.Length == 2 && Enum.TryParse(words[1], out KeyCode key):
 				// Held for a frame, released in the next, and one frame more for what the release started.
 				Engine.HoldKey(key);
@@ -85,7 +86,7 @@ public static class Program
 		Console.WriteLine("pets " + string.Join(", ", Engine.Objects.Where(g => g.activeInHierarchy && g.name.StartsWith("PetTalk") && !g.name.Contains(' ')).Select(g => g.name + " " + g.transform.position)));
 		Creature creature = UnityEngine.Object.FindObjectsOfType<Creature>().FirstOrDefault();
 		Console.WriteLine("creature " + (creature ? creature.fsm?.GetStateString() : "gone"));
-		Console.WriteLine("sounds " + string.Join(", ", Engine.Played));
+		Console.WriteLine("sounds " + (AudioListener.volume == 0f ? "(muted) " : "") + string.Join(", ", Engine.Played));
 		Engine.Played.Clear();
 	}
 

@@ -101,7 +101,7 @@ public static class Scene
 				Add(pet, typeof(Jim).Assembly.GetType("Day" + day + "Pet"));
 				GameObject label = Make(name + " Label", pet.transform);
 				Add<GameName>(label).cameraToLookAt = protoGui.GameCam;
-				Add<CameraFacingBillboard>(label);
+				Add<CameraFacingBillboard>(pet);
 				Link(pet, "gameName", label);
 				Link(pet, "vfxVortex", Make(name + " Vortex", pet.transform));
 				Link(pet, "vfxPickup", pickup);

@@ -65,9 +65,14 @@ public class SceneTests
 	}
 
 	[Fact]
-	public void CameraFollowsJimAndTheDogLabelStaysUpright()
+	public void CameraFollowsJimPetsFaceItAndLabelsTiltOrStayUpright()
 	{
 		StartDay(1);
+		WalkTo(30, 0);
+		Assert.True(Shown("PetTalk1A Label"));
+		Assert.Equal(-1f, (Find("PetTalk1A").transform.rotation * Vector3.forward).z, 3);
+		Assert.True((Find("PetTalk1A Label").transform.rotation * Vector3.forward).y < -0.1f);
+
 		Chase(Find("Dog"), 10, 60);
 		Do("wait 0.1");
 		Vector3 camera = Find("GameCam").transform.position;
@@ -103,7 +108,7 @@ public class SceneTests
 		Load();
 		CanvasGroup group = Find("Fader").GetComponent<CanvasGroup>();
 		Do("click FadeIn");
-		Assert.Equal(0f, group.alpha);
+		Assert.InRange(group.alpha, 0.01f, 0.1f);
 		Do("wait 1");
 		Assert.True(group.alpha >= 1f);
 

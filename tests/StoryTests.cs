@@ -56,15 +56,17 @@ public class StoryTests
 		Assert.True(Shown("imgObjectives"));
 		Assert.Equal("DR. RUSTY", Words("txtObjective1"));
 		Assert.Equal("BARBARA", Words("txtObjective5"));
-		Assert.Equal(125f, Jim.Instance.patienceCur);
+		Assert.InRange(Jim.Instance.patienceCur, 124.9f, 125f);
 	}
 
 	[Fact]
 	public void ReloadAppBringsBackTheTitleWithCountersAtZero()
 	{
 		StartDay(2);
-		Do("click ReloadApp", "wait 0.1");
+		Do("click ReloadApp");
 		Assert.True(Shown("TitleScreen"));
+		Assert.Equal(3f, Jim.Instance.HpCur);
+		Assert.Equal(200f, Jim.Instance.patienceCur);
 		Assert.Equal(0f, ProtoGui.Instance.dayCounter);
 		Assert.Equal(0f, ProtoGui.Instance.intermissionCounter);
 	}
@@ -96,7 +98,7 @@ public class StoryTests
 		Do("click TryAgain");
 		Assert.False(Shown("OutofTimeScreen"));
 		Assert.True(Find("PetTalk1A").activeSelf);
-		Assert.Equal(200f, Jim.Instance.patienceCur);
+		Assert.InRange(Jim.Instance.patienceCur, 199.9f, 200f);
 		Do("move 1 0 10");
 		Assert.Equal(3.5f, JimAt.x, 3);
 
