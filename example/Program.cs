@@ -81,8 +81,7 @@ public static class Program
 		Console.WriteLine("shown: " + string.Join(" | ", Shown(GameObject.Find("Canvas").transform)));
 		Jim jim = Jim.Instance;
 		Console.WriteLine($"Jim {jim.transform.position} hp {jim.HpCur} {jim.iState}, patience {jim.patienceCur:F1}, pets {jim.petCounter}");
-		GameObject dog = GameObject.Find("Dog");
-		Console.WriteLine("dog " + (dog ? dog.transform.position.ToString() : "gone"));
+		Console.WriteLine("friends " + string.Join(", ", Engine.Objects.Where(g => g.activeInHierarchy && g.GetComponent<EnemyAI>() != null).Select(g => g.name + " " + g.transform.position)));
 		Console.WriteLine("pets " + string.Join(", ", Engine.Objects.Where(g => g.activeInHierarchy && g.name.StartsWith("PetTalk") && !g.name.Contains(' ')).Select(g => g.name + " " + g.transform.position)));
 		Creature creature = UnityEngine.Object.FindObjectsOfType<Creature>().FirstOrDefault();
 		Console.WriteLine("creature " + (creature ? creature.fsm?.GetStateString() : "gone"));

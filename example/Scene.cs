@@ -109,26 +109,33 @@ public static class Scene
 			}
 		}
 
-		GameObject dog = Make("Dog", null, 300, 300);
-		dog.tag = "Enemy";
-		Add<NavMeshAgent>(dog);
-		Add<Animator>(dog);
-		Add<AudioSource>(dog);
-		Add<DogSFX>(dog);
-		EnemyAI enemy = Add<EnemyAI>(dog);
-		Body(dog, 2, false);
-		Body(dog, 15, true);
-		enemy.gameName = Make("Dog Label", dog.transform);
-		Add<ShortScript>(enemy.gameName);
-		enemy.vfxVortex = Make("Dog Vortex", dog.transform);
-		enemy.vfxBloodSplatter = blood;
 		float[,] corners = { { 250, 250 }, { 350, 250 }, { 350, 350 }, { 250, 350 } };
+		GameObject[] waypoints = new GameObject[4];
 		for (int i = 0; i < 4; i++)
 		{
-			GameObject waypoint = Make("Waypoint" + (i + 1), null, corners[i, 0], corners[i, 1]);
-			Add<Waypoint>(waypoint);
-			Body(waypoint, 3, true);
-			Link(dog, waypoint.name, waypoint);
+			waypoints[i] = Make("Waypoint" + (i + 1), null, corners[i, 0], corners[i, 1]);
+			Add<Waypoint>(waypoints[i]);
+			Body(waypoints[i], 3, true);
+		}
+		// Day five's twelve EnemyAI pets patrol the waypoints: the Dog from (300, 300) and eleven
+		// friends lined up on z = 250 west of Waypoint1, 32 apart from x = 155, so that the twelve go
+		// round about 32 apart, all more than 50 from where days one to four are played.
+		for (int i = 0; i < 12; i++)
+		{
+			GameObject friend = i == 0 ? Make("Dog", null, 300, 300) : Make("Friend" + (i + 1), null, 187 - 32 * i, 250);
+			friend.tag = "Enemy";
+			Add<NavMeshAgent>(friend);
+			Add<Animator>(friend);
+			Add<AudioSource>(friend);
+			if (i == 0) Add<DogSFX>(friend);
+			EnemyAI enemy = Add<EnemyAI>(friend);
+			Body(friend, 2, false);
+			Body(friend, 15, true);
+			enemy.gameName = Make(friend.name + " Label", friend.transform);
+			Add<ShortScript>(enemy.gameName);
+			enemy.vfxVortex = Make(friend.name + " Vortex", friend.transform);
+			enemy.vfxBloodSplatter = blood;
+			foreach (GameObject waypoint in waypoints) Link(friend, waypoint.name, waypoint);
 		}
 		Make("Emerpoint", null, 450, 450);
 

@@ -81,9 +81,12 @@ public class PlayTests
 	{
 		StartDay(3);
 		Jim jim = Jim.Instance;
-		GameObject waypoint = Find("Waypoint1");
-		WalkTo(waypoint.transform.position.x, waypoint.transform.position.z);
-		Until(() => jim.HpCur < 3, 40);
+		GameObject dog = Find("Dog");
+		// Jim steps onto the Waypoint1-Waypoint2 side as the dog rounds Waypoint1, ahead of the pets behind it.
+		WalkTo(300, 200);
+		Until(() => Vector3.Distance(dog.transform.position, Find("Waypoint1").transform.position) < 5, 30);
+		Do("move 0 1 143");
+		Until(() => jim.HpCur < 3, 2);
 		Assert.Equal(2f, jim.HpCur);
 		Assert.True(Shown("imgHealthBulb2"));
 		Assert.False(Shown("imgHealthBulb3"));
@@ -127,7 +130,11 @@ public class PlayTests
 	{
 		StartDay(5);
 		GameObject dog = Find("Dog");
-		Chase(dog, 2.5f, 120);
+		// From Emerpoint toward Waypoint3 as the dog rounds Waypoint2, so that it alone runs for Emerpoint.
+		WalkTo(450, 450);
+		Until(() => Vector3.Distance(dog.transform.position, Find("Waypoint2").transform.position) < 5, 30);
+		Do("move -1 -1 270");
+		Chase(dog, 2.5f, 60);
 		Do("key X");
 		Assert.False(dog.activeSelf);
 		Assert.Equal(1, Jim.Instance.petCounter);

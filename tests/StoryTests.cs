@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 1, 2, 5 and 6: the title, the story between days, ending a day and running out of time.</summary>
+/// <summary>Jobs 1, 2, 5 and 6: the title, the story between days, ending a day and the game, and running out of time.</summary>
 public class StoryTests
 {
 	[Fact]
@@ -85,6 +85,24 @@ public class StoryTests
 		WalkTo(0, 0);
 		Assert.True(Shown("EndofDayScreen"));
 		Assert.Equal("END OF DAY ONE", Words("txtEndofDayHeader"));
+	}
+
+	[Fact]
+	public void DayFiveEndsWithTwelvePetsThenTheEndingLeadsToTheSummary()
+	{
+		StartDay(5);
+		// Near Waypoint3 each pet that rounds it runs for Emerpoint; then Jim follows them there.
+		WalkTo(450, 450);
+		Do("move -1 -1 303", "wait 20", "move 1 1 303", "key X");
+		Assert.Equal(12, Jim.Instance.petCounter);
+		Assert.True(Shown("Exit Vortex"));
+		WalkTo(0, 0);
+		Assert.Equal("CONGRATULATIONS ON YOUR FRIENDS", Words("txtEndofDayHeader"));
+
+		Do("click OnEnterBedroom", "click OnNewDay");
+		for (int i = 0; i < 6; i++) Do("click IntermissionNext");
+		Assert.True(Shown("SummaryScreen"));
+		Assert.Equal("12", Words("txtOverallPets"));
 	}
 
 	[Fact]
