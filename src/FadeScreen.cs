@@ -20,7 +20,7 @@ public class FadeScreen : MonoBehaviour {
 	}
 	
 	
-	void enabled()
+	void OnEnable()
 	{
 		//* automatically fade-in when this object is set to active
 		if (FadeState == Fade.None)

@@ -28,6 +28,7 @@ public class Jim : MonoBehaviour
 
 	public bool canInteract;
 	public float speed = 0.35f;
+	private float walkSpeed;
 	public bool isSliding; 
 	public bool isInteracting;
 	public float dashCooldownCounter = 0.0f;
@@ -71,6 +72,7 @@ public class Jim : MonoBehaviour
 		audio = GetComponent<AudioSource>();
 
 		patienceCur = patienceMax;
+		walkSpeed = speed;
 	}
 
 	/// <summary>
@@ -292,11 +294,10 @@ public class Jim : MonoBehaviour
 			anim.SetBool("Slide", false);
 		}
 
-		// Restores the walking speed as a literal, so an edited speed field is lost after the
-		// first dash.
+		// Restores the walking speed that the speed field held at Start.
 		if (dashDuration <= 0)
 		{
-			speed = 0.35f;
+			speed = walkSpeed;
 			isSliding = false;
 		}
 	}
@@ -406,7 +407,7 @@ public class Jim : MonoBehaviour
 		
 		if (dashDuration <= 0)
 		{
-			speed = 0.35f;
+			speed = walkSpeed;
 			isSliding = false;
 		}
 	}

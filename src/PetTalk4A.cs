@@ -30,17 +30,22 @@ public class PetTalk4A : MonoBehaviour {
 	}
 
 	void OnCollisionStay(Collision col) {
-		// Written every contact step, so canInteract follows whichever object last reported
-		// contact.
+		// Only the player's contact sets canInteract: true on day 4, false on other days.
 		if (col.gameObject.tag.Equals ("Jim") && ProtoGui.Instance.dayCounter == 4) {
 			Jim.Instance.canInteract = true;
-		} else {
+		} else if (col.gameObject.tag.Equals ("Jim")) {
 			Jim.Instance.canInteract = false;
 		}
 		// Talk starts only on day 4 while the player is interacting.
 		if (col.gameObject.tag.Equals ("Jim") && Jim.Instance.isInteracting && ProtoGui.Instance.dayCounter == 4) {
 			isTalking = true;
 			ProtoGui.Instance.audio.PlayOneShot(sfxButtonPress);
+		}
+	}
+	
+	void OnCollisionExit(Collision col) {
+		if (col.gameObject.tag.Equals ("Jim")) {
+			Jim.Instance.canInteract = false;
 		}
 	}
 	

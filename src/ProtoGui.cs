@@ -674,12 +674,14 @@ public class ProtoGui : MonoBehaviour {
 		}
 	
 	/// <summary>
-	/// Opens the external link both through the player API and through browser JavaScript, so it
-	/// works in a standalone build as well as inside a web page.
+	/// Opens the external link through the player API, or inside a web page through browser
+	/// JavaScript in a new window, so the page itself stays.
 	/// </summary>
 	public void OnVellanoBtn() {
-		Application.OpenURL ("http://arcade-club.example");			
-		Application.ExternalEval ("window.open('http://arcade-club.example','_blank')");
+		if (!Application.isWebPlayer)
+			Application.OpenURL ("http://arcade-club.example");
+		else
+			Application.ExternalEval ("window.open('http://arcade-club.example','_blank')");
 	}
 		
 	/// <summary>
@@ -1990,8 +1992,8 @@ public class ProtoGui : MonoBehaviour {
 	/// </summary>
 	public void OnDeathDirge() {
 		audio.Stop ();
-		audio.PlayOneShot(Jim.Instance.sfxDeathDirge);
 		TimeOut ();
+		audio.PlayOneShot(Jim.Instance.sfxDeathDirge);
 		txtOutofTimeHeader.text = "YOU DIED";
 	}
 	

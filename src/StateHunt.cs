@@ -40,8 +40,8 @@ public class StateHunt : IState
 
 	public void Enter() 
 	{
-        // The path is computed once on entry. After that, only a disabled next node triggers a
-        // recompute.
+        // The path is computed on entry. After that, a disabled next node or a look-around that
+        // sees the target only from the path's last node triggers a recompute.
         DeterminePath(target);
 	}
 	public void Exit() 
@@ -55,6 +55,9 @@ public class StateHunt : IState
         // come every 1 to 3 seconds.
         if (fLookAround <= 0)
             LookAround();
+        // LookAround may have left this state for Idle; the hunt then takes no further step.
+        if (fsm.GetCurrentState() != this)
+            return;
 
         float distance = Vector3.Distance(self.transform.position, target.transform.position);
         // Within 2.5 units the creature switches to melee without any sight check. This is the
@@ -82,6 +85,7 @@ public class StateHunt : IState
             // Make sure we can see our final position,  if we can, recalculate path
             if (self.CanSee(target, solvedPath[solvedPath.Count - 1].Position))
             {
+                DeterminePath(target);
                 Debug.Log("Solved Path: ");
                 for (int i = 0; i < solvedPath.Count; i++)
                     Debug.Log(solvedPath[i].Position);
@@ -92,8 +96,8 @@ public class StateHunt : IState
             else
             {
                 Debug.Log("Switch to Idle");
-                // ChangeState exits this state, but the rest of LookAround and Update still run on
-                // it this frame. Update may move the creature or even switch to melee.
+                // ChangeState exits this state; the rest of LookAround still runs on it this frame,
+                // but Update stops right after.
                 fsm.ChangeState(new StateIdle(self));
             }
         }// Else we see the target directly and move straight at it

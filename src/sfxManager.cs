@@ -12,6 +12,10 @@ public class sfxManager : MonoBehaviour {
 		get { return instance; }
 	}
 
+	void Awake () {
+		instance = this;
+	}
+
 	// Use this for initialization
 	void Start () {
 

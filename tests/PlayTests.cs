@@ -102,8 +102,10 @@ public class PlayTests
 		Do("wait 0.1");
 		Assert.Equal(Jim.PlayStates.Dead, jim.iState);
 		Assert.False(Shown("OutofTimeScreen"));
+		Engine.Played.Clear();
 		Do("wait 3");
 		Assert.Equal("YOU DIED", Words("txtOutofTimeHeader"));
+		Assert.Contains("sfxDeathDirge", Engine.Played);
 	}
 
 	[Fact]
@@ -158,5 +160,8 @@ public class PlayTests
 		NextDay();
 		Do("wait 0.1");
 		Assert.Equal(1f, day5.volume);
+
+		sfxManager.Instance.OnDeathDirge();
+		Assert.Contains("sfxDeathDirge", Engine.Played);
 	}
 }

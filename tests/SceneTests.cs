@@ -22,9 +22,7 @@ public class SceneTests
 			b = Node(10, 0);
 			c = Node(10, 10);
 			d = Node(0, 12);
-			var wall = new GameObject("Wall");
-			wall.transform.position = new Vector3(5, 0, 5);
-			wall.AddComponent<Collider>().radius = 2;
+			Wall(5, 5, 2);
 		});
 		PathNode.LinkGrid();
 		Assert.Equal(new[] { a, b, c }, AStarHelper.Calculate(a, c));
@@ -49,6 +47,43 @@ public class SceneTests
 		Find("Prey").transform.position = creature.transform.position + new Vector3(1, 0, 0);
 		Do("wait 0.1");
 		Assert.Equal("Attack_Melee", creature.fsm.GetStateString());
+	}
+
+	[Fact]
+	public void CreatureLosingSightOfItsPreyReplansOrGoesIdle()
+	{
+		// Hidden behind a wall but seen from the path's last node: the path is planned again to the node nearest the prey.
+		Load();
+		Creature creature = Find("Creature").GetComponent<Creature>();
+		Do("wait 0.1");
+		Find("Prey").transform.position = new Vector3(-480, 0, 6);
+		Wall(-490, 3, 1);
+		Do("wait 3.1");
+		Assert.Equal("Hunting", creature.fsm.GetStateString());
+		var path = ((StateHunt)creature.fsm.GetCurrentState()).solvedPath;
+		Assert.Same(Find("PathNode2").GetComponent<PathNode>(), path[path.Count - 1]);
+
+		// Hidden from the last node as well: idle, and the hunt takes no more steps.
+		Load();
+		creature = Find("Creature").GetComponent<Creature>();
+		Do("wait 0.1");
+		Find("Prey").transform.position = new Vector3(-520, 0, 6);
+		Wall(-516, 6, 2.5f);
+		Vector3 before = creature.transform.position;
+		Until(() =>
+		{
+			if (creature.fsm.GetStateString() == "Idle") return true;
+			before = creature.transform.position;
+			return false;
+		}, 3.1f);
+		Assert.Equal(before, creature.transform.position);
+	}
+
+	static void Wall(float x, float z, float radius)
+	{
+		var wall = new GameObject("Wall");
+		wall.transform.position = new Vector3(x, 0, z);
+		wall.AddComponent<Collider>().radius = radius;
 	}
 
 	[Fact]

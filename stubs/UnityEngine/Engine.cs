@@ -18,6 +18,8 @@ namespace UnityEngine
 		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		/// <summary>Above zero while objects are set up without messages (loading, copying).</summary>
 		internal static int held;
+		/// <summary>Frames run since the start; what a source starts and stops between two frames is never heard.</summary>
+		internal static int frames;
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
@@ -74,6 +76,7 @@ namespace UnityEngine
 			foreach (var o in destroyQueue.ToArray()) DestroyNow(o);
 			destroyQueue.Clear();
 			keysUp.Clear();
+			frames++;
 		}
 
 		public static void HoldKey(KeyCode key) { keysDown.Add(key); }
@@ -238,6 +241,8 @@ namespace UnityEngine
 
 	public static class Application
 	{
+		/// <summary>The example runs as a standalone player, never inside a web page.</summary>
+		public static bool isWebPlayer { get { return false; } }
 		public static void OpenURL(string url) { Console.WriteLine("open URL " + url); }
 		public static void ExternalEval(string script) { Console.WriteLine("page script " + script); }
 		public static void LoadLevel(int index) { Engine.Load(Engine.Levels[index]); }

@@ -6,12 +6,17 @@ namespace UnityEngine
 {
 	public class AudioClip : Object { }
 
-	/// <summary>Keeps its clip, volume and playing state; each clip started is added to Engine.Played.</summary>
+	/// <summary>
+	/// Keeps its clip, volume and playing state; each clip started is added to Engine.Played. Stop
+	/// also cuts its one-shots, so those it started since the last frame are taken off again.
+	/// </summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
 		public bool isPlaying { get; private set; }
+		readonly List<string> oneShots = new List<string>();
+		int oneShotsFrame;
 
 		public void Play()
 		{
@@ -19,8 +24,25 @@ namespace UnityEngine
 			Engine.Played.Add(clip?.name);
 		}
 
-		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip oneShot) { Engine.Played.Add(oneShot?.name); }
+		public void Stop()
+		{
+			isPlaying = false;
+			if (oneShotsFrame == Engine.frames)
+				foreach (string name in oneShots)
+				{
+					int i = Engine.Played.LastIndexOf(name);
+					if (i >= 0) Engine.Played.RemoveAt(i);
+				}
+			oneShots.Clear();
+		}
+
+		public void PlayOneShot(AudioClip oneShot)
+		{
+			if (oneShotsFrame != Engine.frames) oneShots.Clear();
+			oneShotsFrame = Engine.frames;
+			oneShots.Add(oneShot?.name);
+			Engine.Played.Add(oneShot?.name);
+		}
 	}
 
 	public static class AudioListener
