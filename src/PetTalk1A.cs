@@ -59,7 +59,7 @@ public class PetTalk1A : MonoBehaviour
 			isTalking = false;
 			Jim.Instance.PickUpPet();
 			// The spawned effect is placed at this pet's spot before the pet is hidden.
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			transform.gameObject.SetActive(false);
         }
 	}

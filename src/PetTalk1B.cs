@@ -60,7 +60,7 @@ public class PetTalk1B : MonoBehaviour
 				ProtoGui.Instance.txtCrossout2.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Deactivating this object stops further collision callbacks, preventing a second
 			// pickup.
 			transform.gameObject.SetActive(false);

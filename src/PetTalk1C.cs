@@ -58,7 +58,7 @@ public class PetTalk1C : MonoBehaviour
 			ProtoGui.Instance.txtCrossout3.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Hidden after pickup so its collision cannot be triggered again.
 			transform.gameObject.SetActive(false);
         }

@@ -61,7 +61,7 @@ public class PetTalk1D : MonoBehaviour
 			ProtoGui.Instance.txtCrossout4.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Hiding the object stops this talk from being reopened.
 			transform.gameObject.SetActive(false);
         }

@@ -60,7 +60,7 @@ public class PetTalk1E : MonoBehaviour
 			ProtoGui.Instance.txtCrossout5.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Hiding the object prevents a second pickup from repeated contact.
 			transform.gameObject.SetActive(false);
 		}

@@ -61,7 +61,7 @@ public class PetTalk2A : MonoBehaviour
 			ProtoGui.Instance.txtCrossout1.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Hidden after collection, so the count cannot rise twice from this pet.
 			transform.gameObject.SetActive(false);
 		}

@@ -68,7 +68,7 @@ public class PetTalk2B : MonoBehaviour
 			ProtoGui.Instance.txtCrossout2.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Deactivated so a lingering collision cannot collect it again.
 			transform.gameObject.SetActive(false);
 		}

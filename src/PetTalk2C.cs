@@ -68,7 +68,7 @@ public class PetTalk2C : MonoBehaviour
 			ProtoGui.Instance.txtCrossout3.gameObject.SetActive(true);
 			isTalking = false;
 			Jim.Instance.PickUpPet();
-			GameObject particleexplosion = (GameObject)Instantiate(vfxPickup, transform.position, transform.rotation);
+			Instantiate(vfxPickup, transform.position, transform.rotation);
 			// Hidden after collection so it leaves the room and cannot be counted twice.
 			transform.gameObject.SetActive(false);
 		}
