@@ -8,8 +8,8 @@ public class Waypoint : MonoBehaviour {
 	void OnTriggerEnter(Collider col) {
 		if (col.gameObject.tag.Equals ("Enemy")) {
 			// Objects tagged Enemy must carry an EnemyAI component for this to work.
-			EnemyAI counter = col.gameObject.GetComponent<EnemyAI>();
-			counter.patrolCounter ++;
+			EnemyAI enemy = col.gameObject.GetComponent<EnemyAI>();
+			enemy.patrolCounter ++;
 		}
 	}
 }
