@@ -432,7 +432,7 @@ public class Jim : MonoBehaviour
 	{	
 		// Each axis takes speed/√2, so full input on both axes moves speed in total, as far as a
 		// step along one axis.
-		return new Vector3(0, 0, 0){x = x * Mathf.Sqrt(speed * speed / 2), z = z * Mathf.Sqrt(speed * speed / 2)};
+		return new Vector3(x * Mathf.Sqrt(speed * speed / 2), 0, z * Mathf.Sqrt(speed * speed / 2));
 	}
 
 	/// <summary>
