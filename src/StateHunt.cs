@@ -40,8 +40,9 @@ public class StateHunt : IState
 
 	public void Enter() 
 	{
-        // The path is computed on entry. After that, a disabled next node or a look-around that
-        // sees the target only from the path's last node triggers a recompute.
+        // The path is computed on entry. After that, a disabled next node, or a look-around that
+        // sees the target only from the path's last node while another node is nearer the target,
+        // triggers a recompute.
         DeterminePath(target);
 	}
 	public void Exit() 
@@ -85,7 +86,8 @@ public class StateHunt : IState
             // Make sure we can see our final position,  if we can, recalculate path
             if (self.CanSee(target, solvedPath[solvedPath.Count - 1].Position))
             {
-                DeterminePath(target);
+                if (sources[AStarHelper.Closest(sources, target.transform.position)] != solvedPath[solvedPath.Count - 1])
+                    DeterminePath(target);
                 Debug.Log("Solved Path: ");
                 for (int i = 0; i < solvedPath.Count; i++)
                     Debug.Log(solvedPath[i].Position);

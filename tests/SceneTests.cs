@@ -77,6 +77,20 @@ public class SceneTests
 			return false;
 		}, 3.1f);
 		Assert.Equal(before, creature.transform.position);
+
+		// Behind walls, still, and seen from the path's last node: one new plan, and the prey is reached.
+		Load();
+		creature = Find("Creature").GetComponent<Creature>();
+		creature.transform.position = new Vector3(1000, 0, 1000);
+		foreach (var (x, z) in new[] { (0, 0), (14, 20), (14, 46), (0, 46), (-26, 20) })
+			new GameObject("Node").AddComponent<PathNode>().transform.position = new Vector3(1000 + x, 0, 1000 + z);
+		for (int x = -20; x <= 7; x += 3) Wall(1000 + x, 1020, 2);
+		for (int z = 24; z <= 39; z += 3) Wall(1006, 1000 + z, 2);
+		Find("Prey").transform.position = new Vector3(1030, 0, 1040);
+		Do("wait 0.1");
+		Assert.Equal("Hunting", creature.fsm.GetStateString());
+		Find("Prey").transform.position = new Vector3(1000, 0, 1044);
+		Until(() => creature.fsm.GetStateString() == "Attack_Melee", 60);
 	}
 
 	static void Wall(float x, float z, float radius)
